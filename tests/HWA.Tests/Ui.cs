@@ -36,8 +36,7 @@ namespace HWA.Tests
 
         public static void Click(Control parent, string text)
         {
-            Control[] all = parent.Controls.Cast<Control>().ToArray();
-            all.OfType<Button>().Single(b => b.Text == text).PerformClick();
+            parent.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
         }
 
         /// <summary>
