@@ -52,6 +52,7 @@ namespace HWA.Tests
         {
             typeof(MainForm).Assembly.GetType("HWA.Program")
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            // Mono leaves one quit message after Application.Exit; it would end the next dialog.
             Application.DoEvents();
         }
     }
