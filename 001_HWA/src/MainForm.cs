@@ -115,9 +115,9 @@ namespace HWA
             t.Start();
 
             // make sure the certificates folder exists
-            if (!Directory.Exists("certificates\\"))
+            if (!Directory.Exists(m_docPath.Replace('\\', Path.DirectorySeparatorChar) + "certificates"))
             {
-                Directory.CreateDirectory("certificates\\");
+                Directory.CreateDirectory(m_docPath.Replace('\\', Path.DirectorySeparatorChar) + "certificates");
             }
 
             // for file cleanup
@@ -537,7 +537,7 @@ namespace HWA
                 else
                 {
                     //select a random version
-                    goodVersion = m_rand.Next(1, versionCount);
+                    goodVersion = m_rand.Next(1, versionCount + 1);
 
                     //since we are in assignment mode we have to record the version to
                     //the assignment progress file
@@ -810,7 +810,7 @@ namespace HWA
                                                 + "\\HWA\\";
 
             // clear the qr file in the documents folder
-            File.Delete(docPath + QR42FNAME);
+            File.Delete((docPath + QR42FNAME).Replace('\\', Path.DirectorySeparatorChar));
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

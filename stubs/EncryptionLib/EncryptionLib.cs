@@ -1,6 +1,6 @@
 // Stand-in for EncryptionLib, the encryption library HWA was built against, which cannot be had
-// here. It really decrypts: RM is Rijndael and TRIPLE_DES is TripleDES, each with its key derived
-// from the password. An encrypted file holds the IV followed by the ciphertext.
+// here. It really encrypts and decrypts: RM is Rijndael and TRIPLE_DES is TripleDES, each with its
+// key derived from the password. An encrypted file holds the IV followed by the ciphertext.
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
@@ -33,6 +33,21 @@ namespace EncryptionLib
                 using (CryptoStream cs = new CryptoStream(input, alg.CreateDecryptor(), CryptoStreamMode.Read))
                 {
                     cs.CopyTo(output);
+                }
+            }
+        }
+
+        public static void EncryptFile(XCryptEngine.AlgorithmType algorithm, string password, string inFile, string outFile)
+        {
+            using (SymmetricAlgorithm alg = CreateAlgorithm(algorithm, password))
+            using (FileStream input = new FileStream(inFile, FileMode.Open, FileAccess.Read))
+            using (FileStream output = new FileStream(outFile, FileMode.Create))
+            {
+                output.Write(alg.IV, 0, alg.IV.Length);
+
+                using (CryptoStream cs = new CryptoStream(output, alg.CreateEncryptor(), CryptoStreamMode.Write))
+                {
+                    input.CopyTo(cs);
                 }
             }
         }
