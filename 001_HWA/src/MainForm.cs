@@ -718,7 +718,7 @@ namespace HWA
                 this.submitHomeworkButton.Visible = false;
 
                 //clean up
-                File.Delete(m_docPath + AssignmentProgressFile);
+                File.Delete((m_docPath + AssignmentProgressFile).Replace('\\', Path.DirectorySeparatorChar));
 
                 //make the certificate
                 CertificateGenerator gen = new CertificateGenerator(Version);
@@ -768,7 +768,7 @@ namespace HWA
 
                 EncoderParameters encoderParams = new EncoderParameters(1); 
             encoderParams.Param[0] = qualityParam; 
-            img.Save( path, jpegCodec, encoderParams); 
+            img.Save( path.Replace('\\', Path.DirectorySeparatorChar), jpegCodec, encoderParams); 
             // The bitmap is disposed here, so callers must not use it after saving.
             img.Dispose();
         } 
@@ -838,6 +838,10 @@ namespace HWA
 
         private void ClearCerts()
         {
+            foreach (string cert in Directory.GetFiles(m_docPath.Replace('\\', Path.DirectorySeparatorChar) + "certificates", "*.jpg"))
+            {
+                File.Delete(cert);
+            }
         }
 
         #region IDisposable Members
