@@ -80,15 +80,16 @@ namespace HWA.Tests
         public void ProgramUsageFindsItsHelpPage()
         {
             MainForm form = Ui.OpenMainForm();
-            List<string> opened = new List<string>();
+            List<Form> opened = new List<Form>();
             Ui.Call(form, "programUsageToolStripMenuItem_Click", f =>
             {
-                opened.Add(f.GetType().Name);
+                opened.Add(f);
                 f.Close();
             });
             form.Close();
+            opened.ForEach(f => f.Dispose());
 
-            Assert.Equal(new[] { "ProgramUsageForm" }, opened);
+            Assert.Equal(new[] { "ProgramUsageForm" }, opened.Select(f => f.GetType().Name));
             Assert.Contains("Submit Homework", File.ReadAllText(ProgramUsageForm.HelpFile));
         }
 

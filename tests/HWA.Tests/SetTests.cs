@@ -19,6 +19,8 @@ namespace HWA.Tests
         public SetTests()
         {
             Ui.Install();
+            // The set and problem tests below read through Documents\HWA, which MainForm makes.
+            Directory.CreateDirectory(Ui.DocPath);
         }
 
         static string Page(string folder)
@@ -63,7 +65,6 @@ namespace HWA.Tests
                     Ui.Click(f, "Yes");
                 });
                 for (int i = 0; i < 300 && !File.Exists(files[0]); i++) Thread.Sleep(100);
-                Thread.Sleep(500);
 
                 Assert.All(files, file => Assert.True(File.Exists(file), file));
                 Ui.Answer(Ui.Handler(form, handler), f =>

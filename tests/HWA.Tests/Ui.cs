@@ -18,18 +18,22 @@ namespace HWA.Tests
     static class Ui
     {
         /// <summary>
-        /// Runs action; each dialog that opens meanwhile is handed once to answer.
+        /// Runs action; each dialog that opens meanwhile is handed to answer on the second tick
+        /// that sees it (Mono can tick while a dialog is shown, before its loop runs), and again
+        /// every 2 s while it stays open.
         /// </summary>
         public static void Answer(Action action, Action<Form> answer)
         {
-            HashSet<Form> seen = new HashSet<Form>();
+            Dictionary<Form, int> ticks = new Dictionary<Form, int>();
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is MainForm)).ToList())
                     {
-                        if (f.Visible && !(f is MainForm) && seen.Add(f)) answer(f);
+                        ticks.TryGetValue(f, out int n);
+                        ticks[f] = ++n;
+                        if (n % 20 == 2) answer(f);
                     }
                 };
                 timer.Start();
