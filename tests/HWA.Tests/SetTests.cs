@@ -197,12 +197,7 @@ namespace HWA.Tests
             Ui.Call(form, Assignment, f =>
             {
                 opened.Add(f.GetType().Name);
-                if (f is ProgressFileUpdateForm) Ui.Click(f, "OK");
-                else
-                {
-                    ((ComboBox)f.Controls["selectSetComboBox"]).SelectedItem = "Ch5_6_Assignment.hwa2";
-                    Ui.Click(f, "Select");
-                }
+                Ui.Choose("Ch5_6_Assignment.hwa2")(f);
             });
             form.Close();
 

@@ -79,12 +79,13 @@ namespace HWA.Tests
             List<string> messages = new List<string>();
             Answer(Handler(form, handler), f =>
             {
-                if (Message(f) == null)
+                string message = Message(f);
+                if (message == null)
                 {
                     answer(f);
                     return;
                 }
-                messages.Add(Message(f));
+                messages.Add(message);
                 f.Controls.OfType<Button>().OrderBy(b => b.Left).First().PerformClick();
             });
             return messages;
@@ -101,7 +102,12 @@ namespace HWA.Tests
         /// </summary>
         public static List<string> Load(MainForm form, string handler, string setFile)
         {
-            return Call(form, handler, f =>
+            return Call(form, handler, Choose(setFile));
+        }
+
+        public static Action<Form> Choose(string setFile)
+        {
+            return f =>
             {
                 if (f is ProgressFileUpdateForm)
                 {
@@ -110,7 +116,7 @@ namespace HWA.Tests
                 }
                 ((ComboBox)f.Controls["selectSetComboBox"]).SelectedItem = setFile;
                 Click(f, "Select");
-            });
+            };
         }
 
         public static T Get<T>(Control form, string name) where T : Control
