@@ -27,6 +27,7 @@ namespace RegUtils
             try
             {
                 regTypeValue = (object)tmpRegKey.GetValue(paramName);
+                tmpRegKey.Close();
             }
             catch (Exception ex)
                { throw ex; }
@@ -37,6 +38,7 @@ namespace RegUtils
         {
             // CreateSubKey opens the key if it already exists.
             RegistryKey tmpRegKey = rootKey.CreateSubKey(keyName);
+            tmpRegKey.Close();
         }
        
 
@@ -46,6 +48,7 @@ namespace RegUtils
             // here: create it first with AddRegistryKey.
             RegistryKey tmpRegKey = rootKey.OpenSubKey(subKey, true);
             tmpRegKey.SetValue(name, data);
+            tmpRegKey.Close();
             
         }
     }
