@@ -97,6 +97,7 @@ namespace HWA
             catch (Exception ex)
             {
                 MessageBox.Show("Error: " + ex.Message + " If you are running Windows Vista, try disabling User Authentication Control.", "HWA error");
+                throw;
             }
         }
 
@@ -183,6 +184,11 @@ namespace HWA
             StreamReader sr = new StreamReader(fs);
             string key = sr.ReadToEnd();
 
+            sr.Close();
+            fs.Close();
+
+            MainForm.ClearQRFile();
+
             int keyIndex = 0;
             string keys = key;
 
@@ -195,11 +201,6 @@ namespace HWA
             }
 
             m_key = Int32.Parse(keys[0].ToString());
-
-            sr.Close();
-            fs.Close();
-
-            MainForm.ClearQRFile();
         }
 
         private void LoadSolution(int problemNumber)

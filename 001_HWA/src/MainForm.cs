@@ -139,11 +139,12 @@ namespace HWA
             // give it some time
             Thread.Sleep(250);
 
-            // This runs on a worker thread and calls Application.Exit to close the message loop.
+            // This runs on a worker thread and hands Application.Exit to the UI thread to close the
+            // message loop.
             if (m_registrationFailed || m_alreadyRunning)
             {
                 ClearCerts();
-                Application.Exit();
+                BeginInvoke(new MethodInvoker(Application.Exit));
             }
         }
 
@@ -368,6 +369,7 @@ namespace HWA
                 if (res == DialogResult.Cancel)
                 {
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -849,6 +851,7 @@ namespace HWA
         void IDisposable.Dispose()
         {
             ClearCerts();
+            Dispose();
         }
 
         #endregion

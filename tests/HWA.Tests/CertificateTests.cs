@@ -34,6 +34,7 @@ namespace HWA.Tests
             string cert = Path.Combine(Certificates, "certificate_Ch5_6_Assignment.jpg");
             string progress = Path.Combine(Ui.DocPath, MainForm.AssignmentProgressFile);
             File.Delete(progress);
+            if (Directory.Exists(Certificates)) Directory.Delete(Certificates, true);
             MainForm form = Ui.OpenMainForm();
             Ui.Load(form, "loadAssignmentToolStripMenuItem_Click", "Ch5_6_Assignment.hwa2");
             Answer(form);
