@@ -79,9 +79,9 @@ namespace HWA
 
                 // This uses the same qr.zz3 scratch file as CProblemSet, and every read ends with
                 // ClearQRFile, so two loads must never run at once.
-                EncryptionUtils.DecryptFile(EncryptionLib.XCryptEngine.AlgorithmType.RM, "ENCRYPTION_PASSWORD_PLACEHOLDER", path + m_fileName, m_docPath + "qr.zz3");
+                EncryptionUtils.DecryptFile(EncryptionLib.XCryptEngine.AlgorithmType.RM, "ENCRYPTION_PASSWORD_PLACEHOLDER", path + m_fileName, m_docPath + MainForm.QRFileName);
 
-                FileStream fs = new FileStream(m_docPath + "qr.zz3", FileMode.Open);
+                FileStream fs = new FileStream(m_docPath + MainForm.QRFileName, FileMode.Open);
                 StreamReader sr = new StreamReader(fs);
                 m_htmlProblem = sr.ReadToEnd();
 
@@ -178,9 +178,9 @@ namespace HWA
         {
             string keyFile = m_fileNameNoSufix + KEY;
 
-            EncryptionUtils.DecryptFile(EncryptionLib.XCryptEngine.AlgorithmType.RM, "ENCRYPTION_PASSWORD_PLACEHOLDER", m_filePath + keyFile, m_docPath + "qr.zz3");
+            EncryptionUtils.DecryptFile(EncryptionLib.XCryptEngine.AlgorithmType.RM, "ENCRYPTION_PASSWORD_PLACEHOLDER", m_filePath + keyFile, m_docPath + MainForm.QRFileName);
 
-            FileStream fs = new FileStream(m_docPath + "qr.zz3", FileMode.Open);
+            FileStream fs = new FileStream(m_docPath + MainForm.QRFileName, FileMode.Open);
             StreamReader sr = new StreamReader(fs);
             string key = sr.ReadToEnd();
 
@@ -207,9 +207,9 @@ namespace HWA
         {
             string fileName = m_fileNameNoSufix + SOLUTION;
 
-            EncryptionUtils.DecryptFile(EncryptionLib.XCryptEngine.AlgorithmType.RM, "ENCRYPTION_PASSWORD_PLACEHOLDER", m_filePath + fileName, m_docPath + "qr.zz3");
+            EncryptionUtils.DecryptFile(EncryptionLib.XCryptEngine.AlgorithmType.RM, "ENCRYPTION_PASSWORD_PLACEHOLDER", m_filePath + fileName, m_docPath + MainForm.QRFileName);
 
-            FileStream fs = new FileStream(m_docPath + "qr.zz3", FileMode.Open);
+            FileStream fs = new FileStream(m_docPath + MainForm.QRFileName, FileMode.Open);
             StreamReader sr = new StreamReader(fs);
             string sln = sr.ReadToEnd();
 
@@ -242,7 +242,7 @@ namespace HWA
             // The folder is m_filePath plus the part of m_fileName up to its first backslash. With
             // no backslash, IndexOf gives -1, that part is empty, and the file goes straight into
             // m_filePath.
-            using (StreamWriter outFile = File.CreateText(m_filePath + m_fileName.Substring(0, m_fileName.IndexOf(@"\") + 1) + "currentProblem.htm"))
+            using (StreamWriter outFile = File.CreateText(m_filePath + m_fileName.Substring(0, m_fileName.IndexOf(@"\") + 1) + MainForm.ProblemFile))
             {
                 outFile.Write(m_problemVersion);
                 outFile.Close();
@@ -253,7 +253,7 @@ namespace HWA
         {
             // Uses the same folder rule as the problem page and is overwritten each time a version
             // loads.
-            using (StreamWriter outFile = File.CreateText(m_filePath + m_fileName.Substring(0, m_fileName.IndexOf(@"\") + 1) + "currentSolution.htm"))
+            using (StreamWriter outFile = File.CreateText(m_filePath + m_fileName.Substring(0, m_fileName.IndexOf(@"\") + 1) + MainForm.SolutionFile))
             {
                 outFile.Write(m_solution);
                 outFile.Close();

@@ -46,9 +46,9 @@ namespace HWA
 
                 // Decrypts into the fixed scratch file qr.zz3 in Documents\HWA, which CProblem
                 // also uses. The file is read whole, and ClearQRFile runs before the next decrypt.
-                EncryptionUtils.DecryptFile(EncryptionLib.XCryptEngine.AlgorithmType.RM, "ENCRYPTION_PASSWORD_PLACEHOLDER", path + fileName, m_docPath + "qr.zz3");
+                EncryptionUtils.DecryptFile(EncryptionLib.XCryptEngine.AlgorithmType.RM, "ENCRYPTION_PASSWORD_PLACEHOLDER", path + fileName, m_docPath + MainForm.QRFileName);
 
-                FileStream fs = new FileStream(m_docPath + "qr.zz3", FileMode.Open);
+                FileStream fs = new FileStream(m_docPath + MainForm.QRFileName, FileMode.Open);
                 StreamReader sr = new StreamReader(fs);
                 m_setFile = sr.ReadToEnd();
 

@@ -89,7 +89,7 @@ namespace HWA
             {
                 indexFind = name.LastIndexOf(".");
                 tempString = name.Substring(indexFind);
-                if (tempString == ".hwa2")
+                if (tempString == MainForm.AssignmentSetFileExtension)
                 {
                     AddToSelectSetComboBox(name.Substring(2));
                 }

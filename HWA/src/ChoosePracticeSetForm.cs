@@ -88,7 +88,7 @@ namespace HWA
             {
                 indexFind = name.LastIndexOf(".");
                 tempString = name.Substring(indexFind);
-                if (tempString == ".hwa1")
+                if (tempString == MainForm.PracticeSetFileExtension)
                 {
                     AddToSelectSetComboBox(name.Substring(2));
                 }

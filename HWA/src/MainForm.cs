@@ -26,7 +26,7 @@ namespace HWA
         public const XCryptEngine.AlgorithmType ALGO = XCryptEngine.AlgorithmType.TRIPLE_DES;
         public const string XQ41DELTA = "<registration-hmac-key>";
         public const string XQ43ALPHA = "<certificate-hmac-key>";
-        public const string QR42FNAME = "qr.zz3";
+        public const string QRFileName = "qr.zz3";
         public const string RegKey = @"Software\HWA";
         public const string PracticeSetFileExtension = ".hwa1";
         public const string AssignmentSetFileExtension = ".hwa2";
@@ -701,8 +701,8 @@ namespace HWA
                     + " = " + ((float)((float)correctAnswers / (float)m_problemSet.m_problems.Count * 100)).ToString() +
                     "%";
 
-                // Removes the 5-character extension, e.g. "ch3set.hwa2" becomes "ch3set".
-                String homeWorkSet = m_problemSetFilename.Substring(0, m_problemSetFilename.Length - 5);
+                // Removes the set file extension, e.g. "ch3set.hwa2" becomes "ch3set".
+                String homeWorkSet = m_problemSetFilename.Substring(0, m_problemSetFilename.Length - AssignmentSetFileExtension.Length);
 
                 // The verification code is a lowercase hex HMAC-MD5 over name, code, set and score
                 // joined with no separators. Changing any of these, or their order, changes the
@@ -812,7 +812,7 @@ namespace HWA
                                                 + "\\HWA\\";
 
             // clear the qr file in the documents folder
-            File.Delete((docPath + QR42FNAME).Replace('\\', Path.DirectorySeparatorChar));
+            File.Delete((docPath + QRFileName).Replace('\\', Path.DirectorySeparatorChar));
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

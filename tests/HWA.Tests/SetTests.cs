@@ -95,7 +95,7 @@ namespace HWA.Tests
             Assert.Single(Regex.Matches(page, "None of these"));
             Assert.Equal("abcdefgh".Substring(0, "abcdefgh".IndexOf(last) + 1), shown);
             Assert.Equal("Problem #1", Ui.Get<Label>(form, "problemNumberLabel").Text);
-            Assert.False(File.Exists(Path.Combine(Ui.DocPath, MainForm.QR42FNAME)));
+            Assert.False(File.Exists(Path.Combine(Ui.DocPath, MainForm.QRFileName)));
             form.Close();
         }
 
