@@ -110,7 +110,7 @@ namespace HWA
         public int CorrectAnswerCount()
         {
             int correctAnswers = 0;
-            int variation = 1;
+            int problemNumber = 1;
             m_missedProblems = "";
 
             foreach (CProblem p in m_problems)
@@ -121,9 +121,9 @@ namespace HWA
                 }
                 else
                 {
-                    m_missedProblems += variation.ToString() + ", ";
+                    m_missedProblems += problemNumber.ToString() + ", ";
                 }
-                ++variation;
+                ++problemNumber;
             }
 
             if (m_missedProblems != "")

@@ -83,13 +83,13 @@ namespace HWA
             // Scans the working directory. GetFiles(".") returns names prefixed with ".\", which
             // Substring(2) strips. Only names ending exactly in ".hwa2" are listed.
             string[] fileNames = Directory.GetFiles(@".");
-            int indexFind;
-            string tempString = "";
+            int dotIndex;
+            string extension = "";
             foreach(string name in fileNames)
             {
-                indexFind = name.LastIndexOf(".");
-                tempString = name.Substring(indexFind);
-                if (tempString == MainForm.AssignmentSetFileExtension)
+                dotIndex = name.LastIndexOf(".");
+                extension = name.Substring(dotIndex);
+                if (extension == MainForm.AssignmentSetFileExtension)
                 {
                     AddToSelectSetComboBox(name.Substring(2));
                 }

@@ -25,7 +25,7 @@ namespace HWA
         public const string Version = "1.3";
         public const XCryptEngine.AlgorithmType ALGO = XCryptEngine.AlgorithmType.TRIPLE_DES;
         public const string XQ41DELTA = "<registration-hmac-key>";
-        public const string XQ43ALPHA = "<certificate-hmac-key>";
+        public const string CertificateHmacKey = "<certificate-hmac-key>";
         public const string QRFileName = "qr.zz3";
         public const string RegKey = @"Software\HWA";
         public const string PracticeSetFileExtension = ".hwa1";
@@ -75,9 +75,9 @@ namespace HWA
 
             // The running instance is included in this list, so more than one match means another
             // copy is open.
-            System.Diagnostics.Process[] tmpPrcArr =
+            System.Diagnostics.Process[] hwaProcesses =
             System.Diagnostics.Process.GetProcessesByName("HWA");
-            if (tmpPrcArr.Length > 1)
+            if (hwaProcesses.Length > 1)
             {
                 m_alreadyRunning = true;
                 MessageBox.Show("The HWA application is already running!");
@@ -789,10 +789,10 @@ namespace HWA
 
         private String CreateCertFileVerification(String seedInfo)
         {
-            HMACMD5 mytest = new HMACMD5(System.Text.Encoding.UTF8.GetBytes(XQ43ALPHA));
+            HMACMD5 hmac = new HMACMD5(System.Text.Encoding.UTF8.GetBytes(CertificateHmacKey));
             byte[] hashCode;
 
-            hashCode = mytest.ComputeHash(System.Text.Encoding.UTF8.GetBytes(seedInfo));
+            hashCode = hmac.ComputeHash(System.Text.Encoding.UTF8.GetBytes(seedInfo));
 
             StringBuilder builder = new StringBuilder();
             for (int bi = 0; bi < hashCode.Length; bi++)
@@ -800,10 +800,7 @@ namespace HWA
                 builder.Append(hashCode[bi].ToString("X2"));
             }
 
-            String regCode = builder.ToString();
-            regCode = regCode.ToLower();
-
-            return regCode;
+            return builder.ToString().ToLower();
         }
 
         public static void ClearQRFile()
