@@ -182,7 +182,7 @@ namespace HWA
 
             FileStream fs = new FileStream(m_docPath + MainForm.QRFileName, FileMode.Open);
             StreamReader sr = new StreamReader(fs);
-            string key = sr.ReadToEnd();
+            string keys = sr.ReadToEnd();
 
             sr.Close();
             fs.Close();
@@ -190,7 +190,6 @@ namespace HWA
             MainForm.ClearQRFile();
 
             int keyIndex = 0;
-            string keys = key;
 
             // Skips to the problemNumber-th "Choice " marker. Only the single digit after it is
             // parsed, so "Choice 3" gives key 3.
@@ -211,13 +210,12 @@ namespace HWA
 
             FileStream fs = new FileStream(m_docPath + MainForm.QRFileName, FileMode.Open);
             StreamReader sr = new StreamReader(fs);
-            string sln = sr.ReadToEnd();
+            string solutions = sr.ReadToEnd();
 
             sr.Close();
             fs.Close();
 
             int solutionIndex = 0;
-            string solutions = sln;
 
             // Advances past the problemNumber-th "Solution:" and keeps the text up to the next
             // "</li>", wrapped in the problem's header and footer.

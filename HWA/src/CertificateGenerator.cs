@@ -26,7 +26,7 @@ namespace HWA
             // This is a relative path, so CertTemplate.jpg is looked up in the current working
             // directory.
             m_baseImage = new Bitmap("CertTemplate.jpg");
-            m_graphics = Graphics.FromImage((Image)m_baseImage);
+            m_graphics = Graphics.FromImage(m_baseImage);
 
             m_programVersion = version;
         }

@@ -452,21 +452,20 @@ namespace HWA
             m_problemSet = new CProblemSet();
 
             // first figure the path and file name
-            String f = selectedFile;
             String path = "";
             String name = "";
 
             // A bare filename is looked up next to the executable. For "ch3\\set.hwa1", path
             // becomes exe folder + "ch3\\" and name becomes "set.hwa1".
-            if (f.IndexOf("\\") == -1)
+            if (selectedFile.IndexOf("\\") == -1)
             {
                 path = m_execPath;
-                name = f;
+                name = selectedFile;
             }
             else
             {
-                path = f.Substring(0, f.LastIndexOf("\\") + 1);
-                name = f.Substring(f.LastIndexOf("\\") + 1);
+                path = selectedFile.Substring(0, selectedFile.LastIndexOf("\\") + 1);
+                name = selectedFile.Substring(selectedFile.LastIndexOf("\\") + 1);
                 path = m_execPath + path;
             }
 
@@ -698,7 +697,7 @@ namespace HWA
                 // problems, and HomeworkComplete decides whether all of them are present.
                 String scoreLine = correctAnswers.ToString() + " / " +
                     m_problemSet.m_problems.Count.ToString()
-                    + " = " + ((float)((float)correctAnswers / (float)m_problemSet.m_problems.Count * 100)).ToString() +
+                    + " = " + ((float)correctAnswers / m_problemSet.m_problems.Count * 100).ToString() +
                     "%";
 
                 // Removes the set file extension, e.g. "ch3set.hwa2" becomes "ch3set".

@@ -26,7 +26,7 @@ namespace RegUtils
             RegistryKey tmpRegKey = rootKey.OpenSubKey(subKey);
             try
             {
-                regTypeValue = (object)tmpRegKey.GetValue(paramName);
+                regTypeValue = tmpRegKey.GetValue(paramName);
                 tmpRegKey.Close();
             }
             catch (Exception ex)
